@@ -1,4 +1,4 @@
-<%-- Stand-in for the sign-in API, a service that can't be had here: it answers the user's JSON from users.txt beside it. --%>
+<%-- Stand-in for the sign-in API: answers the JSON of the user in users.txt that matches, else 403. --%>
 <%@ WebHandler Language="C#" Class="LoginApi" %>
 using System.IO;
 using System.Web;
@@ -15,7 +15,6 @@ public class LoginApi : IHttpHandler
             var user = line.Split(new[] { ' ' }, 4);
             if (user[0] == form["kind"] && user[1] == form["user"] && user[2] == form["password"])
             {
-                context.Response.ContentType = "application/json";
                 context.Response.Write(user[3]);
                 return;
             }

@@ -3,7 +3,6 @@
 <html>
 <head><title>Forgot user name</title></head>
 <body>
-    <h1>Forgot user name</h1>
     <a href="Login.aspx">Back to sign in</a>
 </body>
 </html>

@@ -44,7 +44,7 @@ public partial class MainMaster : System.Web.UI.MasterPage
         HttpContext.Current.Session["username"] = "";
         HttpContext.Current.Session.Clear();
         HttpContext.Current.Session.Abandon();
-        HttpContext.Current.Response.Redirect("login.aspx", false);
+        HttpContext.Current.Response.Redirect("Login.aspx", false);
     }
     protected void lnklg_executiveClick(object sender, EventArgs e)
     {

@@ -13,12 +13,12 @@ public partial class ExecutiveLogin : System.Web.UI.Page
     }
     protected void lnklg_Click(object sender, EventArgs e)
     {
-        var somedata = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
-        Session["ExecutiveUserName"] = somedata.ExecutiveUserName;
-        Session["ExecutiveUserNameID"] = somedata.ExecutiveUserID;
+        var loginResponse = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
+        Session["ExecutiveUserName"] = loginResponse.ExecutiveUserName;
+        Session["ExecutiveUserNameID"] = loginResponse.ExecutiveUserID;
         Session["AppMode"] = 1;
         URLMessage urlMessage = new URLMessage();
-        string encrypted_string = urlMessage.Encrypt("ExecutiveUserName=" + somedata.ExecutiveUserName + "&ExecutiveUserID=" + somedata.ExecutiveUserID);
+        string encrypted_string = urlMessage.Encrypt("ExecutiveUserName=" + loginResponse.ExecutiveUserName + "&ExecutiveUserID=" + loginResponse.ExecutiveUserID);
         string url = "ExecutiveDashboard.aspx?";
         url += encrypted_string;
         Response.Redirect(url, false);

@@ -12,15 +12,15 @@ public partial class Login : System.Web.UI.Page
     }
     protected void lnklg_Click(object sender, EventArgs e)
     {
-        var somedata = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
-        Session["UserName"] = somedata.UserName;
-        Session["UserID"] = somedata.UserID;
-        Session["GUID"] = somedata.GUID;
-        Session["Customer_ID"] = somedata.Customer_ID;
-        Session["Customer_Name"] = somedata.Customer_Name;
+        var loginResponse = JsonConvert.DeserializeObject<LoginResponse>(Request[postEventArgumentID]);
+        Session["UserName"] = loginResponse.UserName;
+        Session["UserID"] = loginResponse.UserID;
+        Session["GUID"] = loginResponse.GUID;
+        Session["Customer_ID"] = loginResponse.Customer_ID;
+        Session["Customer_Name"] = loginResponse.Customer_Name;
         Session["AppMode"] = 2;
         URLMessage urlMessage = new URLMessage();
-        string encrypted_string = urlMessage.Encrypt("UserName=" + somedata.UserName + "&UserID=" + somedata.UserID + "&GUID=" + somedata.GUID + "&Customer_ID=" + somedata.Customer_ID + "&Customer_Name=" + somedata.Customer_Name);
+        string encrypted_string = urlMessage.Encrypt("UserName=" + loginResponse.UserName + "&UserID=" + loginResponse.UserID + "&GUID=" + loginResponse.GUID + "&Customer_ID=" + loginResponse.Customer_ID + "&Customer_Name=" + loginResponse.Customer_Name);
         string url = "Dashboard.aspx?";
         url += encrypted_string;
         Response.Redirect(url, false);
